@@ -1,0 +1,12 @@
+namespace drabedex
+{
+	/// <summary>
+	/// Handler with a target and a priority.
+	/// </summary>
+	internal interface IPrioritizedHandler : IAsyncHandler
+	{
+		orqsw Target { get; }
+
+		int Priority { get; }
+	}
+}

@@ -1,0 +1,10 @@
+namespace drabedex
+{
+    /// <summary>
+    /// Single method that returns a byte array.
+    /// </summary>
+    internal interface eejht
+    {
+        byte[] fsqog();
+    }
+}

@@ -1,0 +1,10 @@
+namespace drabedex
+{
+    /// <summary>
+    /// Adds a single boolean to kaxgk.
+    /// </summary>
+    internal interface fyytt : kaxgk
+    {
+        bool nogqg { get; }
+    }
+}

@@ -356,7 +356,7 @@ namespace Rebex.Legacy
             // Each wrapper only forwards to a separate WebClient member. The string and Uri
             // overloads use different members, and the End methods pass the IAsyncResult on
             // unchanged.
-            return instance.ifjpk(uri, callback, state);
+            return instance.BeginOpenReadAsync(uri, callback, state);
         }
 
         /// <summary>
@@ -365,7 +365,7 @@ namespace Rebex.Legacy
         /// </summary>
         public static IAsyncResult BeginOpenRead(this WebClient instance, Uri uri, AsyncCallback callback, object state)
         {
-            return instance.xjenv(uri, callback, state);
+            return instance.BeginOpenReadAsync(uri, callback, state);
         }
 
         /// <summary>
@@ -374,7 +374,7 @@ namespace Rebex.Legacy
         /// </summary>
         public static Stream EndOpenRead(this WebClient instance, IAsyncResult asyncResult)
         {
-            return instance.hejga(asyncResult);
+            return instance.EndOpenReadAsync(asyncResult);
         }
 
         /// <summary>
@@ -383,7 +383,7 @@ namespace Rebex.Legacy
         /// </summary>
         public static IAsyncResult BeginGetHeaders(this WebClient instance, string uri, AsyncCallback callback, object state)
         {
-            return instance.rynuk(uri, callback, state);
+            return instance.BeginGetHeadersAsync(uri, callback, state);
         }
 
         /// <summary>
@@ -392,7 +392,7 @@ namespace Rebex.Legacy
         /// </summary>
         public static IAsyncResult BeginGetHeaders(this WebClient instance, Uri uri, AsyncCallback callback, object state)
         {
-            return instance.jpsvr(uri, callback, state);
+            return instance.BeginGetHeadersAsync(uri, callback, state);
         }
 
         /// <summary>
@@ -401,7 +401,7 @@ namespace Rebex.Legacy
         /// </summary>
         public static WebHeaderCollection EndGetHeaders(this WebClient instance, IAsyncResult asyncResult)
         {
-            return instance.rnbsd(asyncResult);
+            return instance.EndGetHeadersAsync(asyncResult);
         }
 
         /// <summary>
@@ -410,7 +410,7 @@ namespace Rebex.Legacy
         /// </summary>
         public static IAsyncResult BeginDownloadData(this WebClient instance, string uri, AsyncCallback callback, object state)
         {
-            return instance.bnlll(uri, callback, state);
+            return instance.BeginDownloadDataAsync(uri, callback, state);
         }
 
         /// <summary>
@@ -419,7 +419,7 @@ namespace Rebex.Legacy
         /// </summary>
         public static IAsyncResult BeginDownloadData(this WebClient instance, Uri uri, AsyncCallback callback, object state)
         {
-            return instance.dzetf(uri, callback, state);
+            return instance.BeginDownloadDataAsync(uri, callback, state);
         }
 
         /// <summary>
@@ -428,7 +428,7 @@ namespace Rebex.Legacy
         /// </summary>
         public static byte[] EndDownloadData(this WebClient instance, IAsyncResult asyncResult)
         {
-            return instance.rqpcy(asyncResult);
+            return instance.EndDownloadDataAsync(asyncResult);
         }
 
         /// <summary>
@@ -437,7 +437,7 @@ namespace Rebex.Legacy
         /// </summary>
         public static IAsyncResult BeginDownloadString(this WebClient instance, string uri, AsyncCallback callback, object state)
         {
-            return instance.jvqor(uri, callback, state);
+            return instance.BeginDownloadStringAsync(uri, callback, state);
         }
 
         /// <summary>
@@ -446,7 +446,7 @@ namespace Rebex.Legacy
         /// </summary>
         public static IAsyncResult BeginDownloadString(this WebClient instance, Uri uri, AsyncCallback callback, object state)
         {
-            return instance.gwvjm(uri, callback, state);
+            return instance.BeginDownloadStringAsync(uri, callback, state);
         }
 
         /// <summary>
@@ -455,7 +455,7 @@ namespace Rebex.Legacy
         /// </summary>
         public static string EndDownloadString(this WebClient instance, IAsyncResult asyncResult)
         {
-            return instance.qwbfw(asyncResult);
+            return instance.EndDownloadStringAsync(asyncResult);
         }
 
         /// <summary>
@@ -464,7 +464,7 @@ namespace Rebex.Legacy
         /// </summary>
         public static IAsyncResult BeginDownloadFile(this WebClient instance, string uri, string filePath, AsyncCallback callback, object state)
         {
-            return instance.sdyzc(uri, filePath, callback, state);
+            return instance.BeginDownloadFileAsync(uri, filePath, callback, state);
         }
 
         /// <summary>
@@ -473,7 +473,7 @@ namespace Rebex.Legacy
         /// </summary>
         public static IAsyncResult BeginDownloadFile(this WebClient instance, Uri uri, string filePath, AsyncCallback callback, object state)
         {
-            return instance.qzlqu(uri, filePath, callback, state);
+            return instance.BeginDownloadFileAsync(uri, filePath, callback, state);
         }
 
         /// <summary>
@@ -482,7 +482,7 @@ namespace Rebex.Legacy
         /// </summary>
         public static void EndDownloadFile(this WebClient instance, IAsyncResult asyncResult)
         {
-            instance.udpym(asyncResult);
+            instance.EndDownloadFileAsync(asyncResult);
         }
 
         /// <summary>
@@ -491,7 +491,7 @@ namespace Rebex.Legacy
         /// </summary>
         public static IAsyncResult BeginOpenWrite(this WebClient instance, string uri, AsyncCallback callback, object state)
         {
-            return instance.dtgdh(uri, callback, state);
+            return instance.BeginOpenWriteAsync(uri, callback, state);
         }
 
         /// <summary>
@@ -500,7 +500,7 @@ namespace Rebex.Legacy
         /// </summary>
         public static IAsyncResult BeginOpenWrite(this WebClient instance, Uri uri, AsyncCallback callback, object state)
         {
-            return instance.sflwc(uri, callback, state);
+            return instance.BeginOpenWriteAsync(uri, callback, state);
         }
 
         /// <summary>
@@ -509,7 +509,7 @@ namespace Rebex.Legacy
         /// </summary>
         public static IAsyncResult BeginOpenWrite(this WebClient instance, string uri, string method, AsyncCallback callback, object state)
         {
-            return instance.eocbz(uri, method, callback, state);
+            return instance.BeginOpenWriteAsync(uri, method, callback, state);
         }
 
         /// <summary>
@@ -518,7 +518,7 @@ namespace Rebex.Legacy
         /// </summary>
         public static IAsyncResult BeginOpenWrite(this WebClient instance, Uri uri, string method, AsyncCallback callback, object state)
         {
-            return instance.eahay(uri, method, callback, state);
+            return instance.BeginOpenWriteAsync(uri, method, callback, state);
         }
 
         /// <summary>
@@ -527,7 +527,7 @@ namespace Rebex.Legacy
         /// </summary>
         public static Stream EndOpenWrite(this WebClient instance, IAsyncResult asyncResult)
         {
-            return instance.wvnmg(asyncResult);
+            return instance.EndOpenWriteAsync(asyncResult);
         }
 
         /// <summary>
@@ -536,7 +536,7 @@ namespace Rebex.Legacy
         /// </summary>
         public static IAsyncResult BeginUploadData(this WebClient instance, string uri, byte[] data, AsyncCallback callback, object state)
         {
-            return instance.mcgsw(uri, data, callback, state);
+            return instance.BeginUploadDataAsync(uri, data, callback, state);
         }
 
         /// <summary>
@@ -545,7 +545,7 @@ namespace Rebex.Legacy
         /// </summary>
         public static IAsyncResult BeginUploadData(this WebClient instance, Uri uri, byte[] data, AsyncCallback callback, object state)
         {
-            return instance.cyjsg(uri, data, callback, state);
+            return instance.BeginUploadDataAsync(uri, data, callback, state);
         }
 
         /// <summary>
@@ -554,7 +554,7 @@ namespace Rebex.Legacy
         /// </summary>
         public static IAsyncResult BeginUploadData(this WebClient instance, string uri, string method, byte[] data, AsyncCallback callback, object state)
         {
-            return instance.iylyp(uri, method, data, callback, state);
+            return instance.BeginUploadDataAsync(uri, method, data, callback, state);
         }
 
         /// <summary>
@@ -563,7 +563,7 @@ namespace Rebex.Legacy
         /// </summary>
         public static IAsyncResult BeginUploadData(this WebClient instance, Uri uri, string method, byte[] data, AsyncCallback callback, object state)
         {
-            return instance.mhhbj(uri, method, data, callback, state);
+            return instance.BeginUploadDataAsync(uri, method, data, callback, state);
         }
 
         /// <summary>
@@ -572,7 +572,7 @@ namespace Rebex.Legacy
         /// </summary>
         public static byte[] EndUploadData(this WebClient instance, IAsyncResult asyncResult)
         {
-            return instance.tzelx(asyncResult);
+            return instance.EndUploadDataAsync(asyncResult);
         }
 
         /// <summary>
@@ -581,7 +581,7 @@ namespace Rebex.Legacy
         /// </summary>
         public static IAsyncResult BeginUploadString(this WebClient instance, string uri, string data, AsyncCallback callback, object state)
         {
-            return instance.abrbc(uri, data, callback, state);
+            return instance.BeginUploadStringAsync(uri, data, callback, state);
         }
 
         /// <summary>
@@ -590,7 +590,7 @@ namespace Rebex.Legacy
         /// </summary>
         public static IAsyncResult BeginUploadString(this WebClient instance, Uri uri, string data, AsyncCallback callback, object state)
         {
-            return instance.cumxk(uri, data, callback, state);
+            return instance.BeginUploadStringAsync(uri, data, callback, state);
         }
 
         /// <summary>
@@ -599,7 +599,7 @@ namespace Rebex.Legacy
         /// </summary>
         public static IAsyncResult BeginUploadString(this WebClient instance, string uri, string method, string data, AsyncCallback callback, object state)
         {
-            return instance.ptvpx(uri, method, data, callback, state);
+            return instance.BeginUploadStringAsync(uri, method, data, callback, state);
         }
 
         /// <summary>
@@ -608,7 +608,7 @@ namespace Rebex.Legacy
         /// </summary>
         public static IAsyncResult BeginUploadString(this WebClient instance, Uri uri, string method, string data, AsyncCallback callback, object state)
         {
-            return instance.zxxii(uri, method, data, callback, state);
+            return instance.BeginUploadStringAsync(uri, method, data, callback, state);
         }
 
         /// <summary>
@@ -617,7 +617,7 @@ namespace Rebex.Legacy
         /// </summary>
         public static string EndUploadString(this WebClient instance, IAsyncResult asyncResult)
         {
-            return instance.dmufo(asyncResult);
+            return instance.EndUploadStringAsync(asyncResult);
         }
 
         /// <summary>
@@ -626,7 +626,7 @@ namespace Rebex.Legacy
         /// </summary>
         public static IAsyncResult BeginUploadFile(this WebClient instance, string uri, string filePath, AsyncCallback callback, object state)
         {
-            return instance.xlnmh(uri, filePath, callback, state);
+            return instance.BeginUploadFileAsync(uri, filePath, callback, state);
         }
 
         /// <summary>
@@ -635,7 +635,7 @@ namespace Rebex.Legacy
         /// </summary>
         public static IAsyncResult BeginUploadFile(this WebClient instance, Uri uri, string filePath, AsyncCallback callback, object state)
         {
-            return instance.bggkj(uri, filePath, callback, state);
+            return instance.BeginUploadFileAsync(uri, filePath, callback, state);
         }
 
         /// <summary>
@@ -644,7 +644,7 @@ namespace Rebex.Legacy
         /// </summary>
         public static IAsyncResult BeginUploadFile(this WebClient instance, string uri, string method, string filePath, AsyncCallback callback, object state)
         {
-            return instance.edkpt(uri, method, filePath, callback, state);
+            return instance.BeginUploadFileAsync(uri, method, filePath, callback, state);
         }
 
         /// <summary>
@@ -653,7 +653,7 @@ namespace Rebex.Legacy
         /// </summary>
         public static IAsyncResult BeginUploadFile(this WebClient instance, Uri uri, string method, string filePath, AsyncCallback callback, object state)
         {
-            return instance.uoclj(uri, method, filePath, callback, state);
+            return instance.BeginUploadFileAsync(uri, method, filePath, callback, state);
         }
 
         /// <summary>
@@ -662,7 +662,7 @@ namespace Rebex.Legacy
         /// </summary>
         public static byte[] EndUploadFile(this WebClient instance, IAsyncResult asyncResult)
         {
-            return instance.ekznq(asyncResult);
+            return instance.EndUploadFileAsync(asyncResult);
         }
 
         /// <summary>
@@ -671,7 +671,7 @@ namespace Rebex.Legacy
         /// </summary>
         public static IAsyncResult BeginUploadValues(this WebClient instance, string uri, NameValueCollection values, AsyncCallback callback, object state)
         {
-            return instance.wkauc(uri, values, callback, state);
+            return instance.BeginUploadValuesAsync(uri, values, callback, state);
         }
 
         /// <summary>
@@ -680,7 +680,7 @@ namespace Rebex.Legacy
         /// </summary>
         public static IAsyncResult BeginUploadValues(this WebClient instance, Uri uri, NameValueCollection values, AsyncCallback callback, object state)
         {
-            return instance.rvplr(uri, values, callback, state);
+            return instance.BeginUploadValuesAsync(uri, values, callback, state);
         }
 
         /// <summary>
@@ -689,7 +689,7 @@ namespace Rebex.Legacy
         /// </summary>
         public static IAsyncResult BeginUploadValues(this WebClient instance, string uri, string method, NameValueCollection values, AsyncCallback callback, object state)
         {
-            return instance.xcfkh(uri, method, values, callback, state);
+            return instance.BeginUploadValuesAsync(uri, method, values, callback, state);
         }
 
         /// <summary>
@@ -698,7 +698,7 @@ namespace Rebex.Legacy
         /// </summary>
         public static IAsyncResult BeginUploadValues(this WebClient instance, Uri uri, string method, NameValueCollection values, AsyncCallback callback, object state)
         {
-            return instance.ltijy(uri, method, values, callback, state);
+            return instance.BeginUploadValuesAsync(uri, method, values, callback, state);
         }
 
         /// <summary>
@@ -707,7 +707,7 @@ namespace Rebex.Legacy
         /// </summary>
         public static byte[] EndUploadValues(this WebClient instance, IAsyncResult asyncResult)
         {
-            return instance.yicpe(asyncResult);
+            return instance.EndUploadValuesAsync(asyncResult);
         }
     }
 }

@@ -519,15 +519,13 @@ namespace Rebex.Net
 		internal IAsyncResult BeginUploadStringAsync(string uri, string method, string data, AsyncCallback callback, object state)
 		{
 			var absoluteUri = new Uri(uri, UriKind.RelativeOrAbsolute);
-			// This overload does not turn a null method into POST before queuing, whereas the Uri
-			// overload does.
-			return InvokeAsync(false, this, AsyncMethod.UploadString, callback, state, absoluteUri, method, data);
+			return BeginUploadStringAsync(absoluteUri, method, data, callback, state);
 		}
 
 		public Task<string> UploadStringAsync(string uri, string method, string data, object state = null)
 		{
 			var absoluteUri = new Uri(uri, UriKind.RelativeOrAbsolute);
-			return StartTaskAsync<string>(this, AsyncMethod.UploadString, state, absoluteUri, method, data);
+			return UploadStringAsync(absoluteUri, method, data, state);
 		}
 
 		internal IAsyncResult BeginUploadStringAsync(Uri uri, string method, string data, AsyncCallback callback, object state)

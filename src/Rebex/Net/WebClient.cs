@@ -6,6 +6,7 @@ using System.Net;
 using System.Text;
 using System.Threading;
 using Rebex.Internal;
+using Rebex.Net.Internal;
 
 namespace Rebex.Net
 {
@@ -567,7 +568,7 @@ namespace Rebex.Net
 		public string UploadString(string uri, string method, string data)
 		{
 			var absoluteUri = new Uri(uri, UriKind.RelativeOrAbsolute);
-			return UploadStringCore(absoluteUri, method, data);
+			return UploadString(absoluteUri, method, data);
 		}
 
 		[BlockingOperation]
@@ -692,10 +693,10 @@ namespace Rebex.Net
 					// request.
 					req.ContentType = "application/x-www-form-urlencoded";
 
-					var contentLength = NameValueTools.GetByteCount(values, encoding);
+					var contentLength = HttpUtils.GetUrlEncodedFormLength(values, encoding);
 					using (var stream = GetRequestStream(req, contentLength))
 					{
-						NameValueTools.WriteAllNameAndValues(values, stream, encoding);
+						HttpUtils.WriteUrlEncodedForm(values, stream, encoding);
 					}
 					using (var stream = GetResponseStream(req))
 					{
@@ -789,7 +790,7 @@ namespace Rebex.Net
 					queryBuffer.WriteByte((byte)queryMarker);
 					// Names and values are written as UTF-8 whatever the client Encoding is; the
 					// resulting bytes are read back as ASCII to build the URI string.
-					NameValueTools.WriteAllNameAndValues(queryString, queryBuffer, EncodingTools.UTF8);
+					HttpUtils.WriteUrlEncodedForm(queryString, queryBuffer, EncodingTools.UTF8);
 					absoluteUri = new Uri(absoluteUri.AbsoluteUri + EncodingTools.ASCII.GetString(queryBuffer.GetBuffer(), 0, (int)queryBuffer.Length));
 				}
 			}

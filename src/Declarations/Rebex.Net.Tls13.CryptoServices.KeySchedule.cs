@@ -1,0 +1,5 @@
+// Empty declarations of the types that only the unused internal interfaces and enums name.
+namespace Rebex.Net.Tls13.CryptoServices.KeySchedule
+{
+	internal enum KeyScheduleType { }
+}

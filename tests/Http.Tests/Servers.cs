@@ -127,7 +127,7 @@ namespace Http.Tests
 					{
 						return;
 					}
-					_ = Task.Run(() =>
+					new Thread(() =>
 					{
 						using (client)
 						{
@@ -152,7 +152,7 @@ namespace Http.Tests
 							{
 							}
 						}
-					});
+					}) { IsBackground = true }.Start();
 				}
 			});
 		}

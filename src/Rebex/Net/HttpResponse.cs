@@ -121,7 +121,7 @@ namespace Rebex.Net
                                     if ((applicableToPorts != null) && (Array.IndexOf(applicableToPorts, uri.Port) < 0))
                                     {
                                         LogHelper.Log(request, LogLevel.Debug, "HTTP", "Skipping cookie '{0}' (not for port {1}).", cookie.Name, uri.Port);
-                                        return;
+                                        continue;
                                     }
 
                                     cookieContainer.Add(uri, cookie);

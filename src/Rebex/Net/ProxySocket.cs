@@ -99,14 +99,6 @@ namespace Rebex.Net
 
 		public void Close()
 		{
-			try
-			{
-				if (socket.Connected)
-					socket.Shutdown(SocketShutdown.Both);
-			}
-			catch (SocketException)
-			{
-			}
 			socket.Close();
 		}
 	}

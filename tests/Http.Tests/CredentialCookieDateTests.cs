@@ -10,6 +10,7 @@ using WebClient = Rebex.Net.WebClient;
 
 namespace Http.Tests
 {
+	[Collection("WebRequest registration")]
 	public class CredentialCookieDateTests
 	{
 		[Fact]

@@ -9,6 +9,7 @@ using WebClient = Rebex.Net.WebClient;
 
 namespace Http.Tests
 {
+	[Collection("WebRequest registration")]
 	public class WebClientTests
 	{
 		[Fact]

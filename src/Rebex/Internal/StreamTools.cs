@@ -6,11 +6,12 @@ namespace Rebex.Internal
 	internal static class StreamTools
 	{
 		/// <summary>
-		/// Reads the stream to its end as text in the given encoding; the stream is left open.
+		/// Reads the stream to its end as text in the given encoding (a byte-order mark of that
+		/// encoding is skipped); the stream is left open.
 		/// </summary>
 		public static string ReadWholeText(Stream stream, Encoding encoding)
 		{
-			using (var reader = new StreamReader(stream, encoding, true, 4096, true))
+			using (var reader = new StreamReader(stream, encoding, false, 4096, true))
 			{
 				return reader.ReadToEnd();
 			}

@@ -18,16 +18,17 @@ namespace Http.Tests
 		{
 			var expected = "Basic " + Convert.ToBase64String(Encoding.UTF8.GetBytes("user:pass"));
 			var requests = 0;
-			using (var server = new TestServer((context, body) =>
+			using (var server = new RawServer(stream =>
 			{
+				byte[] body;
+				var head = RawServer.ReadRequest(stream, out body);
 				requests++;
-				if (context.Request.Headers["Authorization"] == expected)
-					TestServer.Reply(context, Encoding.UTF8.GetBytes("secret"));
-				else
-				{
-					context.Response.Headers["WWW-Authenticate"] = "Basic realm=\"test\"";
-					TestServer.Reply(context, new byte[0], 401);
-				}
+				// Basic is offered after another scheme, in a header of its own.
+				var response = head.Contains("\r\nAuthorization: " + expected + "\r\n")
+					? "HTTP/1.1 200 OK\r\nContent-Length: 6\r\n\r\nsecret"
+					: "HTTP/1.1 401 Unauthorized\r\nWWW-Authenticate: Negotiate\r\nWWW-Authenticate: Basic realm=\"test\"\r\nContent-Length: 0\r\n\r\n";
+				var bytes = Encoding.ASCII.GetBytes(response);
+				stream.Write(bytes, 0, bytes.Length);
 			}))
 			{
 				var client = new WebClient();

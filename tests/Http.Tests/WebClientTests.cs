@@ -3,6 +3,7 @@ using System.Collections.Specialized;
 using System.IO;
 using System.Net;
 using System.Text;
+using System.Threading;
 using Rebex.Net;
 using Xunit;
 using WebClient = Rebex.Net.WebClient;
@@ -161,12 +162,23 @@ namespace Http.Tests
 		[Fact]
 		public void ErrorsAndRejectedUris()
 		{
-			using (var server = new TestServer((context, body) => TestServer.Reply(context, Encoding.UTF8.GetBytes("missing"), 404)))
+			using (var server = new RawServer(stream =>
+			{
+				byte[] body;
+				RawServer.ReadRequest(stream, out body);
+				var head = Encoding.ASCII.GetBytes("HTTP/1.1 404 Not Found\r\nContent-Length: 7\r\n\r\n");
+				stream.Write(head, 0, head.Length);
+				// The body comes apart from the head, so the client reads it only from the error.
+				Thread.Sleep(200);
+				stream.Write(Encoding.ASCII.GetBytes("missing"), 0, 7);
+			}))
 			{
 				var client = new WebClient();
 				var ex = Assert.Throws<WebException>(() => client.DownloadString(server.Url));
 				Assert.Equal(WebExceptionStatus.ProtocolError, ex.Status);
 				Assert.Equal(HttpStatusCode.NotFound, Assert.IsType<HttpResponse>(ex.Response).StatusCode);
+				using (var reader = new StreamReader(ex.Response.GetResponseStream()))
+					Assert.Equal("missing", reader.ReadToEnd());
 
 				Assert.Throws<WebException>(() => client.DownloadString("ftp://127.0.0.1/"));
 				Assert.Throws<ArgumentException>(() => client.DownloadString("relative/path"));

@@ -155,7 +155,8 @@ namespace Rebex.Net
 		}
 
 		/// <summary>
-		/// Logs the error of a request that failed and closes its connection.
+		/// Logs the error of a request that failed and closes its connection, unless the error
+		/// hands this request's response on; closing that response ends the connection then.
 		/// </summary>
 		public void Failed(Exception error)
 		{
@@ -163,7 +164,8 @@ namespace Rebex.Net
 			ztrju current;
 			lock (sync)
 				current = connection;
-			if (current != null)
+			var webError = error as WebException;
+			if (current != null && (response == null || webError == null || webError.Response != response))
 				current.Close();
 		}
 
@@ -220,7 +222,11 @@ namespace Rebex.Net
 				{
 					// A Basic challenge is answered once, with the request's own credentials or
 					// with those that succeeded before for the same protection space.
-					realm = GetBasicRealm(received.HttpHeaders["WWW-Authenticate"]);
+					received.HttpHeaders.ForEach((name, value) =>
+					{
+						if (realm == null && string.Equals(name, "WWW-Authenticate", StringComparison.OrdinalIgnoreCase))
+							realm = GetBasicRealm(value);
+					});
 					if (realm != null)
 					{
 						current.hgmih = realm;

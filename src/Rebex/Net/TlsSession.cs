@@ -1,9 +1,8 @@
 namespace Rebex.Net
 {
 	/// <summary>
-	/// A negotiated TLS session: the server it was made with and that server's certificate. The
-	/// framework resumes sessions on its own; this one is kept in the session caches, and a later
-	/// connection that negotiates with the same server and certificate goes on with it.
+	/// A TLS session: the record of the server and its certificate that the session caches keep.
+	/// A later connection that negotiates with the same server and certificate keeps it cached.
 	/// </summary>
 	public class TlsSession
 	{

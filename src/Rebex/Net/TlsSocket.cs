@@ -90,7 +90,7 @@ namespace Rebex.Net
 			if (offered != null && offered.ServerName == Parameters.ServerName && offered.CertificateHash == certificateHash)
 			{
 				Session = offered;
-				ContextLogger.Log(context, LogLevel.Info, "TLS", "Negotiated {0}; going on with the offered session.", Cipher);
+				ContextLogger.Log(context, LogLevel.Info, "TLS", "Negotiated {0}; the offered session matched and stays cached.", Cipher);
 			}
 			else
 			{

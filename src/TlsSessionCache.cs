@@ -1,0 +1,15 @@
+namespace drabedex
+{
+	internal class TlsSessionCache : wyffs<string, Rebex.Net.TlsSession>
+	{
+		/// <summary>
+		/// 600000 ms is 10 minutes.
+		/// </summary>
+		private const int ExpirationTimeout = 600000;
+
+		public TlsSessionCache()
+			: base(600000)
+		{
+		}
+	}
+}

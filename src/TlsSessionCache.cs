@@ -8,7 +8,7 @@ namespace drabedex
 		private const int ExpirationTimeout = 600000;
 
 		public TlsSessionCache()
-			: base(600000)
+			: base(ExpirationTimeout)
 		{
 		}
 	}

@@ -54,7 +54,7 @@ namespace drabedex
             completionTask = new aqlik<int>();
             // Starts with both directions closed, no failure, and xrdio set to tohpt. ecigi is
             // assigned false, so its setter never reaches yiirt here.
-            yheek = (vrlrx = false);
+            yheek = vrlrx = false;
             xrdio = pommz<Exception>.tohpt;
             ecigi = false;
         }
@@ -158,7 +158,7 @@ namespace drabedex
             bool flag = startFlag.ikahc();
             if (flag)
             {
-                vrlrx = (yheek = true);
+                vrlrx = yheek = true;
             }
             return flag;
         }
@@ -170,7 +170,7 @@ namespace drabedex
             bool flag = stopFlag.ikahc();
             if (flag)
             {
-                vrlrx = (yheek = false);
+                vrlrx = yheek = false;
             }
             return flag;
         }
@@ -282,10 +282,9 @@ namespace drabedex
         {
             if (!vrlrx)
             {
-                // The message repeats the constant yaykr as a literal, so editing one without the
-                // other makes them differ. wrap lets the caller choose the exception type thrown
-                // around the InvalidOperationException.
-                throw wrap(new InvalidOperationException("Could not send data. (Send) channel is invalid/disposed."));
+                // wrap lets the caller choose the exception type thrown around the
+                // InvalidOperationException.
+                throw wrap(new InvalidOperationException(yaykr));
             }
         }
 
@@ -293,8 +292,7 @@ namespace drabedex
         {
             if (!yheek)
             {
-                // Same literal-versus-constant pairing as vhydx, here with kmvph.
-                throw wrap(new InvalidOperationException("Could not receive data. (Receive) channel is invalid/disposed."));
+                throw wrap(new InvalidOperationException(kmvph));
             }
         }
 
@@ -302,9 +300,8 @@ namespace drabedex
         {
             if (!startFlag.ixieo)
             {
-                // Same literal-versus-constant pairing, here with nrlpb. It checks the same
-                // startFlag.ixieo value that duhew reports.
-                throw wrap(new InvalidOperationException("The channel is not started. Call method Start first."));
+                // It checks the same startFlag.ixieo value that duhew reports.
+                throw wrap(new InvalidOperationException(nrlpb));
             }
         }
 

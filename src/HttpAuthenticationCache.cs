@@ -97,31 +97,31 @@ namespace drabedex
 			data = null;
 			lock (_sync)
 			{
-				string text = GetHostKey(userName, host, port);
-				wyffs<string, Dictionary<string, AuthenticationEntry>> wyffs = _cache.wbawi(text);
-				if (wyffs == null)
+				string hostKey = GetHostKey(userName, host, port);
+				wyffs<string, Dictionary<string, AuthenticationEntry>> hostEntries = _cache.wbawi(hostKey);
+				if (hostEntries == null)
 				{
 					return false;
 				}
 				// The password never serves as a key directly: the host key plus password is
 				// hashed with SHA1, so a changed password finds no entry and stale credentials are
 				// not reused.
-				string key = Convert.ToBase64String(HashingAlgorithm.ComputeHash(HashingAlgorithmId.SHA1, Rebex.EncodingTools.UTF8.GetBytes(text + password)));
-				Dictionary<string, AuthenticationEntry> dictionary = wyffs.wbawi(key);
+				string key = Convert.ToBase64String(HashingAlgorithm.ComputeHash(HashingAlgorithmId.SHA1, Rebex.EncodingTools.UTF8.GetBytes(hostKey + password)));
+				Dictionary<string, AuthenticationEntry> dictionary = hostEntries.wbawi(key);
 				if (dictionary == null)
 				{
 					return false;
 				}
 				int tickCount = Environment.TickCount;
-				foreach (AuthenticationEntry value in dictionary.Values)
+				foreach (AuthenticationEntry entry in dictionary.Values)
 				{
 					// An entry matches only while under 15 minutes old and only when the request
 					// path lies under its stored directory; the first match in dictionary order
 					// wins, so overlapping directories may return either entry.
-					if (value.Timestamp + ExpirationTimeout >= tickCount && path.StartsWith(value.Path))
+					if (entry.Timestamp + ExpirationTimeout >= tickCount && path.StartsWith(entry.Path))
 					{
-						method = value.Method;
-						data = value.Data;
+						method = entry.Method;
+						data = entry.Data;
 						return true;
 					}
 				}
@@ -133,23 +133,23 @@ namespace drabedex
 		{
 			lock (_sync)
 			{
-				string text = GetHostKey(userName, host, port);
-				wyffs<string, Dictionary<string, AuthenticationEntry>> wyffs = _cache.wbawi(text);
-				if (wyffs == null)
+				string hostKey = GetHostKey(userName, host, port);
+				wyffs<string, Dictionary<string, AuthenticationEntry>> hostEntries = _cache.wbawi(hostKey);
+				if (hostEntries == null)
 				{
-					wyffs = _cache.xzfqn(text, new wyffs<string, Dictionary<string, AuthenticationEntry>>(ExpirationTimeout));
+					hostEntries = _cache.xzfqn(hostKey, new wyffs<string, Dictionary<string, AuthenticationEntry>>(ExpirationTimeout));
 				}
-				string key = Convert.ToBase64String(HashingAlgorithm.ComputeHash(HashingAlgorithmId.SHA1, Rebex.EncodingTools.UTF8.GetBytes(text + password)));
-				Dictionary<string, AuthenticationEntry> dictionary = wyffs.wbawi(key);
+				string key = Convert.ToBase64String(HashingAlgorithm.ComputeHash(HashingAlgorithmId.SHA1, Rebex.EncodingTools.UTF8.GetBytes(hostKey + password)));
+				Dictionary<string, AuthenticationEntry> dictionary = hostEntries.wbawi(key);
 				if (dictionary == null)
 				{
-					dictionary = wyffs.xzfqn(key, new Dictionary<string, AuthenticationEntry>());
+					dictionary = hostEntries.xzfqn(key, new Dictionary<string, AuthenticationEntry>());
 				}
-				string text2 = GetDirectory(path);
+				string directory = GetDirectory(path);
 				// One entry per directory; re-adding the same directory replaces its method, data
 				// and timestamp.
-				dictionary[text2] = new AuthenticationEntry(text2, Environment.TickCount, method, data);
-				_creator.vuhie(Rebex.LogLevel.Debug, "HTTP", "User '{0}' pre-authenticated for '{1}:{2}{3}' (method={4}).", userName, host, port, text2, method);
+				dictionary[directory] = new AuthenticationEntry(directory, Environment.TickCount, method, data);
+				_creator.vuhie(Rebex.LogLevel.Debug, "HTTP", "User '{0}' pre-authenticated for '{1}:{2}{3}' (method={4}).", userName, host, port, directory, method);
 			}
 		}
 
@@ -172,12 +172,12 @@ namespace drabedex
 			{
 				return path;
 			}
-			int num = path.LastIndexOf('/');
-			if (num < 0)
+			int lastSlash = path.LastIndexOf('/');
+			if (lastSlash < 0)
 			{
 				return string.Empty;
 			}
-			return path.Substring(0, num + 1);
+			return path.Substring(0, lastSlash + 1);
 		}
 
 		/// <summary>
@@ -192,9 +192,9 @@ namespace drabedex
 					_cache.rnoot();
 				}
 			}
-			catch (Exception p)
+			catch (Exception ex)
 			{
-				_creator.vuhie(Rebex.LogLevel.Error, "HTTP", "Exception occurred while discarding HTTP session cache. {0}", p);
+				_creator.vuhie(Rebex.LogLevel.Error, "HTTP", "Exception occurred while discarding HTTP session cache. {0}", ex);
 			}
 		}
 	}

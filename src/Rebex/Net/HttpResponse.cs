@@ -50,7 +50,7 @@ namespace Rebex.Net
             Method = httpMethod;
 
             var responseHeaders = new WebHeaderCollection();
-            var cookieResponseHeaders = new CookieCollection();
+            var responseCookies = new CookieCollection();
 
             response.HttpHeaders.ForEach((name, value) =>
             {
@@ -140,7 +140,7 @@ namespace Rebex.Net
                                     cookie.Path = HttpCookie.GetPath(uri, isCookie2Header, cookie.Version);
                                 }
 
-                                cookieResponseHeaders.Add(cookie);
+                                responseCookies.Add(cookie);
                             }
                             catch (CookieException)
                             {
@@ -154,7 +154,7 @@ namespace Rebex.Net
             });
 
             m_headers = responseHeaders;
-            m_cookies = cookieResponseHeaders;
+            m_cookies = responseCookies;
         }
 
         #region .NET Framework WebResponse/HttpWebResponse compatibility kit

@@ -119,14 +119,14 @@ namespace Rebex.Net
 			return false;
 		}
 
-		private delegate T AsyncCovertResultFunc<out T, T1>(T1 source);
+		private delegate T AsyncConvertResultFunc<out T, T1>(T1 source);
 
 		/// <summary>
 		/// Turns the AsyncResult callback into a task. Cancellation becomes a canceled task and
 		/// other errors become a faulted task. The convertFunc may change the inner result; without
 		/// it, a plain cast is used.
 		/// </summary>
-		private static Task<TResult> StartTaskAsync<TResult, TInnerResult>(WebClient webClient, AsyncMethod method, AsyncCovertResultFunc<TResult, TInnerResult> convertFunc, object state, params object[] argument)
+		private static Task<TResult> StartTaskAsync<TResult, TInnerResult>(WebClient webClient, AsyncMethod method, AsyncConvertResultFunc<TResult, TInnerResult> convertFunc, object state, params object[] argument)
 		{
 			var tcs = new TaskCompletionSource<TResult>(state);
 			var completedSynchronously = IsHandledCompletedSynchronously(webClient, method);

@@ -184,7 +184,7 @@ namespace Rebex.Net
 				// Only NetworkCredential or null are accepted; any other ICredentials, such as a
 				// CredentialCache, throws.
 				if (value is NetworkCredential)
-					credentials = (NetworkCredential)value;
+					credentials = value;
 				else if (value == null)
 					credentials = null;
 				else
@@ -828,7 +828,7 @@ namespace Rebex.Net
 
 			ContextLogger.Log(baseContext, LogLevel.Info, "HTTP", "Created new HTTP request ({0}) provided by {1}({2}).", request.Id, creator.GetType(), creator.InstanceId);
 
-			var success = false;
+			var failed = false;
 
 			try
 			{
@@ -845,13 +845,13 @@ namespace Rebex.Net
 			{
 				// Set only on the exception path; it makes the finally block remove even a request
 				// that would otherwise be kept for its returned stream.
-				success = true;
+				failed = true;
 				request.Failed(ex);
 				throw;
 			}
 			finally
 			{
-				if (success || !requestAsync)
+				if (failed || !requestAsync)
 				{
 					lock (syncRoot)
 						requests.Remove(request);

@@ -9,8 +9,8 @@ namespace drabedex
     [StructLayout(LayoutKind.Explicit)]
     internal struct ibhls
     {
-        [FieldOffset((0))] public byte[] cvfgc;
-        [FieldOffset((0))] public ulong[] qafqq;
-        [FieldOffset((0))] public uint[] wyggu;
+        [FieldOffset(0)] public byte[] cvfgc;
+        [FieldOffset(0)] public ulong[] qafqq;
+        [FieldOffset(0)] public uint[] wyggu;
     }
 }

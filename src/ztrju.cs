@@ -71,7 +71,7 @@ namespace drabedex
             HttpSettings settings = requestCreator.Settings;
             // The factory passed to fsjsn turns a message into a WebException with status
             // RequestCanceled.
-            TlsParameters tlsParams = settings.fsjsn(null, requestCreator, host, (string message) => new WebException(message, WebExceptionStatus.RequestCanceled));
+            TlsParameters tlsParams = settings.fsjsn(null, requestCreator, host, message => new WebException(message, WebExceptionStatus.RequestCanceled));
             // jxuor is read here, at connect time, and wrapped around whatever handler fsjsn set.
             // Certificates assigned after this call do not affect this handshake.
             tlsParams.CertificateRequestHandler = new oggkj(jxuor, tlsParams.CertificateRequestHandler);
@@ -84,9 +84,9 @@ namespace drabedex
                 cipher = TlsCipher.ajkjv;
                 return upgraded;
             }
-            IPEndPoint iPEndPoint = socket.RemoteEndPoint as IPEndPoint;
-            string endPointKey = ((iPEndPoint != null) ? bxvmz.jfdxf("{0}[{1}]", connectionName, iPEndPoint) : null);
-            TlsSession session = ((endPointKey != null) ? requestCreator.fbnep(endPointKey) : null);
+            IPEndPoint endPoint = socket.RemoteEndPoint as IPEndPoint;
+            string endPointKey = endPoint != null ? bxvmz.jfdxf("{0}[{1}]", connectionName, endPoint) : null;
+            TlsSession session = endPointKey != null ? requestCreator.fbnep(endPointKey) : null;
             // Session lookup order: the endpoint-specific entry, then the entry for
             // connectionName, then settings.SslSession. With no IPEndPoint the first step is
             // skipped.

@@ -1,5 +1,4 @@
 using System;
-using System.CodeDom.Compiler;
 using System.Collections.Specialized;
 using System.IO;
 using System.Text;
@@ -77,7 +76,7 @@ namespace Rebex.Net.Internal
                 tknzr.SkipOptional('-', true);
 
                 // if in short format, assume rest of input is same as regular asctime()
-                if (shortFormat == false)
+                if (!shortFormat)
                 {
                     // Exactly three characters, matched against MONTHS below.
                     month = tknzr.ReadChars(3);
